@@ -14,7 +14,7 @@ public static class Example
         Set("groundCheckPosition", groundCheck);
         Set("groundCheckradius", 0.1f);
         Set("groundChecklayer", new LayerMask(1 << 3));
-        Physics2D.grounds.Add((0, 3));
+        Physics2D.grounds = [(0, 3)];
         Time.timeSinceLevelLoad = 0;
         Call("Start");
         foreach (var arg in args)
