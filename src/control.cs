@@ -66,9 +66,7 @@ public class control : MonoBehaviour
 
     private void Jump()
     {
-        // AddForce defaults to Force mode, so one frame's push lifts the body only a little unless
-        // Jumpspeed is large.
-        playerRB.AddForce(new Vector2(0, Jumpspeed));
+        playerRB.AddForce(new Vector2(0, Jumpspeed), ForceMode2D.Impulse);
     }
 
     [SerializeField] private Transform groundCheckPosition;

@@ -7,6 +7,11 @@ public record struct Vector3(float x, float y, float z);
 
 public record struct LayerMask(int value);
 
+public enum ForceMode2D
+{
+    Impulse
+}
+
 public class SerializeField : Attribute
 {
 }
@@ -46,8 +51,8 @@ public class Rigidbody2D
 {
     public Vector2 velocity;
 
-    // Force mode: one default fixed step of 1/50 s on a body of mass 1.
-    public void AddForce(Vector2 force) => velocity = new(velocity.x + force.x / 50, velocity.y + force.y / 50);
+    // An impulse on a body of mass 1.
+    public void AddForce(Vector2 force, ForceMode2D mode) => velocity = new(velocity.x + force.x, velocity.y + force.y);
 }
 
 public class Animator

@@ -29,6 +29,6 @@ public class ControlTests
     public void JumpOnlyOnGroundAndOncePerJumpfrequency()
     {
         Assert.Equal(0, Run("0,1,2").GetComponent<Rigidbody2D>().velocity.y);
-        Assert.Equal(0.2f, Run("0,1", "0,1", "0,1").GetComponent<Rigidbody2D>().velocity.y);
+        Assert.Equal(10, Run("0,1", "0,1", "0,1").GetComponent<Rigidbody2D>().velocity.y);
     }
 }
